@@ -1,7 +1,6 @@
 using Entities;
 using System.Windows.Forms;
 using BaseImplementModule.Commons.Functions;
-using Worker;
 using SupportLibrary;
 using ReportManager.Functions.Forms.ActEmployeeListReport;
 

@@ -12,7 +12,6 @@ using Translator;
 using ISevicesLib.Factories;
 using ISevicesLib;
 using CommonVariables;
-using Communication.Commons.Constants;
 using Communication.Commons.Defines;
 using SupportLibrary.Forms;
 
