@@ -10,6 +10,9 @@ namespace Entities
     {
         public int Id { get; set; }
         public string FullName { get; set; } = "";
+        public string Address { get; set; } = "";
+        public string Phone { get; set; } = "";
+        public string Email { get; set; } = "";
     }
 
     public class GroupEntity
@@ -172,7 +175,26 @@ namespace Entities
     public class PayrollEntity
     {
         public EmployeeEntity Employee { get; set; }
+        public int Year { get; set; }
+        public int Month { get; set; }
+        public decimal Amount { get; set; }
         public string Description { get; set; } = "";
+    }
+
+    public class AppointmentEntity
+    {
+        public DateTime AppointmentDate { get; set; }
+        public PatientEntity Patient { get; set; }
+        public EmployeeEntity Doctor { get; set; }
+        public string Content { get; set; } = "";
+    }
+
+    /// <summary>One thing an employee did in the program, and when.</summary>
+    public class EventLogEntity
+    {
+        public DateTime LogTime { get; set; }
+        public EmployeeEntity Employee { get; set; }
+        public string Action { get; set; } = "";
     }
 
     public class OtherReceiving_SpendingEntity

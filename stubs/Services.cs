@@ -32,6 +32,9 @@ namespace ISevicesLib
         public List<Receipt_ExpenseEntity> ReceiptExpenses = new List<Receipt_ExpenseEntity>();
         public List<PayrollEntity> Payrolls = new List<PayrollEntity>();
         public List<OtherReceiving_SpendingEntity> OtherReceivingSpendings = new List<OtherReceiving_SpendingEntity>();
+        public List<EmployeeEntity> Employees = new List<EmployeeEntity>();
+        public List<AppointmentEntity> Appointments = new List<AppointmentEntity>();
+        public List<EventLogEntity> EventLogs = new List<EventLogEntity>();
 
         public static ClinicDatabase Current = new ClinicDatabase();
 
@@ -45,6 +48,8 @@ namespace ISevicesLib
             Current.ExpenseLabos.ForEach(e => e.Expense_Date += shift);
             Current.AdditionalMaterials.ForEach(a => a.DateReceive += shift);
             Current.ReceiptExpenses.ForEach(r => r.OccurringDate += shift);
+            Current.Appointments.ForEach(a => a.AppointmentDate += shift);
+            Current.EventLogs.ForEach(e => e.LogTime += shift);
         }
     }
 
@@ -75,6 +80,7 @@ namespace ISevicesLib
         IList<ExpenseLaboEntity> SelectAllExpenseLabo_ByExpenseCode(string code);
         IList<ExpenseLaboEntity> SelectAllExpenseLabo_ByPatientID(int patientId);
         IList<ExpenseLaboEntity> SelectAllExpenseLabo_ByPatientName(string name);
+        IList<EmployeeEntity> SelectAllEmployee();
     }
 
     public interface IBusinessServices
@@ -95,6 +101,8 @@ namespace ISevicesLib
         IList<PayrollEntity> SelectAllPayrollOfEmployee(EmployeeEntity employee);
         IList<OtherReceiving_SpendingEntity> SelectAllOtherReceving_SpendingINbyReceiptExpenseId(int receiptExpenseId);
         IList<OtherReceiving_SpendingEntity> SelectAllOtherReceving_SpendingOUTbyReceiptExpenseId(int receiptExpenseId);
+        IList<AppointmentEntity> SelectAllAppointmentByDateTime(DateTime from, DateTime to);
+        IList<EventLogEntity> SelectAllEventLogByDateTime(DateTime from, DateTime to);
     }
 
     /// <summary>Answers every service call from ClinicDatabase.Current.</summary>
@@ -119,6 +127,7 @@ namespace ISevicesLib
         public ProfessionEntity SelectProfessionById(int id) { return Db.Professions.FirstOrDefault(p => p.Id == id); }
         public IList<InsuranceBranchEntity> SelectAllInsuranceBranch() { return Db.InsuranceBranches.ToList(); }
         public InsuranceBranchEntity SelectInsuranceBranchById(int id) { return Db.InsuranceBranches.FirstOrDefault(b => b.Id == id); }
+        public IList<EmployeeEntity> SelectAllEmployee() { return Db.Employees.ToList(); }
         public IList<SupplierEntity> SelectAllSupplierByIsLabo(int isLabo) { return Where(Db.Suppliers, s => s.IsLabo == isLabo); }
         public IList<MaterialsEntity> SelectAllMaterials() { return Db.Materials.ToList(); }
         public IList<Supplier_MaterialsEntity> SelectSupplier_MaterialsByIdSupplier(int supplierId) { return Where(Db.SupplierMaterials, s => s.SupplierId == supplierId); }
@@ -155,6 +164,8 @@ namespace ISevicesLib
         public IList<AdditionalMaterialEntity> SelectAllAdditionalByDateTime(DateTime from, DateTime to) { return Where(Db.AdditionalMaterials, a => InRange(a.DateReceive, from, to)); }
         public IList<Receipt_ExpenseEntity> SelectAllReceipt_Expense() { return Db.ReceiptExpenses.ToList(); }
         public IList<Receipt_ExpenseEntity> SelectAllReceipt_ExpenseByDateTime(DateTime from, DateTime to) { return Where(Db.ReceiptExpenses, r => InRange(r.OccurringDate, from, to)); }
+        public IList<AppointmentEntity> SelectAllAppointmentByDateTime(DateTime from, DateTime to) { return Where(Db.Appointments, a => InRange(a.AppointmentDate, from, to)); }
+        public IList<EventLogEntity> SelectAllEventLogByDateTime(DateTime from, DateTime to) { return Where(Db.EventLogs, e => InRange(e.LogTime, from, to)); }
         public IList<PayrollEntity> SelectAllPayrollOfEmployee(EmployeeEntity employee) { return Where(Db.Payrolls, p => p.Employee != null && p.Employee.Id == employee.Id); }
 
         /// <summary>The other-receiving/spending rows of one receipt or expense whose IsReceipt is the one given.</summary>

@@ -22,3 +22,36 @@ namespace ReportManager.Report
     {
     }
 }
+
+namespace ReportManager.Report
+{
+    /// <summary>Báo cáo tổng hợp công nợ của bệnh nhân (dsPatientDebt)</summary>
+    public class rptPatientDebt : ReportDocument
+    {
+    }
+
+    /// <summary>Báo cáo tổng hợp doanh thu (dsRevenue)</summary>
+    public class rptRevenue : ReportDocument
+    {
+    }
+
+    /// <summary>Báo cáo bảng lương nhân viên (dsSalary)</summary>
+    public class rptSalary : ReportDocument
+    {
+    }
+
+    /// <summary>Báo cáo tổng hợp thủ thuật theo nhân viên (dsActEmployee)</summary>
+    public class rptActEmployee : ReportDocument
+    {
+    }
+
+    /// <summary>Báo cáo lịch hẹn (dsAppointment)</summary>
+    public class rptAppointment : ReportDocument
+    {
+    }
+
+    /// <summary>Báo cáo EventLog (dsEventLog)</summary>
+    public class rptEventLog : ReportDocument
+    {
+    }
+}
