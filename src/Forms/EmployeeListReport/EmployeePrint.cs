@@ -1,8 +1,5 @@
-using System;
-using BaseImplementModule.Commons.Forms;
 using Communication.Commons.Defines;
 using Communication.Supports;
-using CrystalDecisions.CrystalReports.Engine;
 using Entities;
 
 namespace ReportManager.Functions.Forms.EmployeeListReport
@@ -10,7 +7,7 @@ namespace ReportManager.Functions.Forms.EmployeeListReport
     /// <summary>
     /// Danh sách nhân viên
     /// </summary>
-    public partial class EmployeePrint : BaseDialog
+    public partial class EmployeePrint : ReportDialog
     {
         public EmployeePrint()
         {
@@ -18,48 +15,21 @@ namespace ReportManager.Functions.Forms.EmployeeListReport
             FunctionID = "RP_01";
         }
 
-        private void EmployeePrint_Load(object sender, EventArgs e)
+        protected override void SearchReport()
         {
-            ReportHelper.ShowViewerButtons(this.EmployeeViewer, this.IsReadOnly);
-            SearchData();
-        }
+            EmployeeDataSet employeeDataSet = new EmployeeDataSet();
+            AddHeader(employeeDataSet.tbHeader, null, null);
 
-        private void SearchData()
-        {
-            ReportHelper.Run(delegate
+            DataSearch<int> dataSearch = new DataSearch<int>();
+            string employeeName = txt_employeeName.Text.Trim();
+            foreach (EmployeeEntity employee in ParamServices().SelectAllEmployee())
             {
-                EmployeeDataSet employeeDataSet = new EmployeeDataSet();
-                ReportHelper.AddHeader(employeeDataSet.tbHeader, null, null);
+                if (employeeName != "" && !dataSearch.CheckString(employeeName, employee.FullName.Trim())) continue;
 
-                DataSearch<int> dataSearch = new DataSearch<int>();
-                string employeeName = txt_employeeName.Text.Trim();
-                foreach (EmployeeEntity employee in ReportHelper.ParamServices().SelectAllEmployee())
-                {
-                    if (employeeName != "" && !dataSearch.CheckString(employeeName, employee.FullName.Trim())) continue;
-
-                    employeeDataSet.Employee.AddEmployeeRow((employeeDataSet.Employee.Rows.Count + 1).ToString(),
-                        FunctionCommon.IntIdToString(employee.Id), employee.FullName, employee.Address, employee.Phone, employee.Email);
-                }
-
-                ReportDocument employeeCrystalReport = new CachedEmployeeCrystalReport().CreateReport();
-                employeeCrystalReport.SetDataSource(employeeDataSet);
-                EmployeeViewer.ReportSource = employeeCrystalReport;
-            });
-        }
-
-        private void bt_Search_Click(object sender, EventArgs e)
-        {
-            SearchData();
-        }
-
-        private void bt_Print_Click(object sender, EventArgs e)
-        {
-            ReportHelper.Print(this.EmployeeViewer, this.IsReadOnly);
-        }
-
-        private void bt_Close_Click(object sender, EventArgs e)
-        {
-            this.Close();
+                employeeDataSet.Employee.AddEmployeeRow((employeeDataSet.Employee.Rows.Count + 1).ToString(),
+                    FunctionCommon.IntIdToString(employee.Id), employee.FullName, employee.Address, employee.Phone, employee.Email);
+            }
+            ShowReport(new CachedEmployeeCrystalReport().CreateReport(), employeeDataSet);
         }
     }
 }
