@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Entities;
@@ -26,6 +27,32 @@ namespace ReportManager.Tests
                 Host.Click(dialog, "bt_search");
                 Assert.Equal(new[] { "Lê Thị Bình" }, Host.Column(dialog, "Patient", "FullName"));
                 Assert.Equal(new[] { "Kỹ sư" }, Host.Column(dialog, "Patient", "Profession"));
+            }
+        }
+
+        [Fact]
+        public void AgeRangeCountsBirthYearOrAgeAndInsuranceBranchFilters()
+        {
+            ClinicDatabase db = Data.Fresh();
+            db.InsuranceBranches.Add(new InsuranceBranchEntity { Id = 1, Insurance_Branch_Name = "Bảo Việt" });
+            int year = DateTime.Now.Year;
+            PatientEntity an = Data.Patient(db, 1, "Trần Văn An"), binh = Data.Patient(db, 2, "Lê Thị Bình"), chau = Data.Patient(db, 3, "Phạm Minh Châu");
+            an.Year = (year - 41).ToString();
+            binh.Year = (year - 20).ToString();
+            chau.Age = 35;
+            chau.InsuranceID = 1;
+            using (Form dialog = Host.Open("RP_02"))
+            {
+                Host.Find<TextBox>(dialog, "txt_oldfrom").Text = "30";
+                Host.Find<TextBox>(dialog, "txt_oldTo").Text = "50";
+                Host.Click(dialog, "bt_search");
+                Assert.Equal(new[] { "Trần Văn An", "Phạm Minh Châu" }, Host.Column(dialog, "Patient", "FullName"));
+
+                ComboBox branch = Host.Find<ComboBox>(dialog, "cboInsuranceBranch");
+                branch.SelectedItem = branch.Items.Cast<object>().Single(b => b.ToString() == "Bảo Việt");
+                Host.Click(dialog, "bt_search");
+                Assert.Equal(new[] { "Phạm Minh Châu" }, Host.Column(dialog, "Patient", "FullName"));
+                Assert.Equal(new[] { "Bảo Việt" }, Host.Column(dialog, "Patient", "InsuranceBranch"));
             }
         }
     }

@@ -634,8 +634,8 @@ namespace ReportManager.Functions.Forms.PatientListReport
                     return false;
             }
 
-            if (fromOld >= 0 && patientEntity.Age < fromOld) return false;
-            if (toOld >= 0 && patientEntity.Age > toOld) return false;
+            if (patientEntity.Age != 0 && fromOld >= 0 && patientEntity.Age < fromOld) return false;
+            if (patientEntity.Age != 0 && toOld >= 0 && patientEntity.Age > toOld) return false;
 
             if (dtBirthdayOfPatient.Value != null)
             {
