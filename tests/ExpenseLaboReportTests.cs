@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Entities;
+using ExControls;
 using ISevicesLib;
 using Xunit;
 
@@ -37,6 +38,28 @@ namespace ReportManager.Tests
                 Host.Click(dialog, "bt_Search");
                 Assert.Equal(new[] { "Labo Sài Gòn" }, Host.Column(dialog, "tb_ExpenseLabo", "SupplierName"));
                 Assert.Equal(new[] { "1.600.000" }, Host.Column(dialog, "tb_ExpenseLabo", "TotalAmount"));
+            }
+        }
+
+        [Fact]
+        public void DateRangeAndSampleCodeSearches()
+        {
+            ClinicDatabase db = TwoLabos();
+            db.ExpenseLabos[1].ExpenseCode = "M002";
+            using (Form dialog = Host.Open("RP_09"))
+            {
+                Host.Find<CheckBox>(dialog, "chkDate").Checked = true;
+                Host.Find<ExDateTimePicker>(dialog, "dtFromDate").Value = new DateTime(2026, 11, 1);
+                Host.Find<ExDateTimePicker>(dialog, "dtToDate").Value = new DateTime(2026, 12, 1);
+                Host.Click(dialog, "bt_Search");
+                Assert.Equal(new[] { "01-12-2026" }, Host.Column(dialog, "tb_ExpenseLabo", "Date"));
+                Assert.Equal(new[] { "01-11-2026" }, Host.Column(dialog, "tbHeader", "FromDate"));
+
+                Host.Find<CheckBox>(dialog, "chkDate").Checked = false;
+                Host.Find<TextBox>(dialog, "txtMaMau").Text = "M002";
+                Host.Click(dialog, "bt_Search");
+                Assert.Equal(new[] { "Labo Sài Gòn" }, Host.Column(dialog, "tb_ExpenseLabo", "SupplierName"));
+                Assert.Equal(new[] { "" }, Host.Column(dialog, "tbHeader", "FromDate"));
             }
         }
     }

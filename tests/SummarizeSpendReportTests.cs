@@ -32,5 +32,24 @@ namespace ReportManager.Tests
                 Assert.Equal(new[] { "8.000.000", "9.200.000" }, Host.Column(dialog, "tbSummarizeSpend", "Total"));
             }
         }
+
+        [Fact]
+        public void OtherReceiptsShowWhatTheyWereFor()
+        {
+            ClinicDatabase db = Data.Fresh();
+            Receipt(db, 1, 1, 0, 300000, DateTime.Now);
+            Receipt(db, 2, 0, 0, 500000, DateTime.Now);
+            db.OtherReceivingSpendings.Add(new OtherReceiving_SpendingEntity { ReceiptExpenseId = 2, Name = "Thu bán vật tư", Description = "Bán thuốc tê" });
+            using (Form dialog = Host.Open("RP_05"))
+            {
+                ComboBox kind = Host.Find<ComboBox>(dialog, "cboPhanLoaiThuChi");
+                kind.SelectedIndex = 2;
+                Assert.Equal("Thu khác", kind.Text);
+                Host.Click(dialog, "btSearch");
+                Assert.Equal(new[] { "Thu bán vật tư" }, Host.Column(dialog, "tbSummarizeSpend", "Kind"));
+                Assert.Equal(new[] { "Bán thuốc tê" }, Host.Column(dialog, "tbSummarizeSpend", "Person"));
+                Assert.Equal(new[] { "BÁO CÁO TỔNG HỢP THU CÁC KHOẢN KHÁC" }, Host.Column(dialog, "tbSummarizeSpend", "Title"));
+            }
+        }
     }
 }
