@@ -47,14 +47,15 @@ namespace ReportManager.Functions.Forms
             decimal totalOwed = 0;
             foreach (PatientEntity patient in services.SelectAllPatientNoPicture())
             {
-                decimal owed = AmountOf(cost, patient.Id) - AmountOf(paid, patient.Id);
+                decimal patientCost = AmountOf(cost, patient.Id), patientPaid = AmountOf(paid, patient.Id);
+                decimal owed = patientCost - patientPaid;
                 if (owed <= 0) continue;
                 if (patientName != "" && !dataSearch.CheckString(patientName, patient.FullName.Trim())) continue;
 
                 totalOwed += owed;
                 ds.tbPatientDebt.AddtbPatientDebtRow((ds.tbPatientDebt.Rows.Count + 1).ToString(),
                     FunctionCommon.IntIdToString(patient.Id), patient.FullName,
-                    Money(AmountOf(cost, patient.Id)), Money(AmountOf(paid, patient.Id)), Money(owed));
+                    Money(patientCost), Money(patientPaid), Money(owed));
             }
             ds.tbTotal.AddtbTotalRow(Money(totalOwed));
             ShowReport(new rptPatientDebt(), ds);

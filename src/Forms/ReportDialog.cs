@@ -22,7 +22,7 @@ namespace ReportManager.Functions.Forms
     /// </summary>
     public partial class ReportDialog : BaseDialog
     {
-        protected bool isTrial = EnvironmentVars.getIsTrial();
+        private bool isTrial = EnvironmentVars.getIsTrial();
 
         public ReportDialog()
         {
@@ -99,8 +99,9 @@ namespace ReportManager.Functions.Forms
         private void ReportDialog_Load(object sender, EventArgs e)
         {
             // Bản Trial và người dùng chỉ đọc không được In, Xuất báo cáo
-            this.rptViewer.ShowExportButton = !this.isTrial && !this.IsReadOnly;
-            this.rptViewer.ShowPrintButton = !this.isTrial && !this.IsReadOnly;
+            bool canPrint = !this.isTrial && !this.IsReadOnly;
+            this.rptViewer.ShowExportButton = canPrint;
+            this.rptViewer.ShowPrintButton = canPrint;
             InitFilters();
             Search();
         }
