@@ -59,10 +59,11 @@ namespace ReportManager.Tests
             DateTime day = new DateTime(2026, 12, 1);
             db.ExaminationActs.Add(new Examination_ActEntity { ExaminationID = 10, Description = "Nhổ răng", Doctor = Data.Huy, Price = 500000, Promotion = 50000, StartTime = day });
             db.ExaminationActs.Add(new Examination_ActEntity { ExaminationID = 10, Description = "Trám răng", Doctor = Data.Lan, Price = 300000, StartTime = day });
-            db.ExaminationActs.Add(new Examination_ActEntity { ExaminationID = 10, Description = "Cạo vôi", Doctor = Data.Huy, Price = 200000, StartTime = day.AddDays(5) });
+            db.ExaminationActs.Add(new Examination_ActEntity { ExaminationID = 10, Description = "Cạo vôi", Doctor = Data.Huy, Price = 200000, StartTime = DateTime.Now });
             using (Form dialog = Host.Open("RP_07"))
             {
-                Assert.Equal(3, Host.Column(dialog, "tbActEmployee", "Act").Length);
+                // Mở báo cáo: mặc định hôm nay
+                Assert.Equal(new[] { "Cạo vôi" }, Host.Column(dialog, "tbActEmployee", "Act"));
                 Host.Find<ComboBox>(dialog, "cbo_Employee").SelectedIndex = 2;
                 Host.Find<ExDateTimePicker>(dialog, "dtFromDate").Value = day;
                 Host.Find<ExDateTimePicker>(dialog, "dtToDate").Value = day.AddDays(1);

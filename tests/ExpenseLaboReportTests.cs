@@ -42,6 +42,22 @@ namespace ReportManager.Tests
         }
 
         [Fact]
+        public void MaterialFilterWithAllLabos()
+        {
+            ClinicDatabase db = TwoLabos();
+            MaterialsEntity metal = new MaterialsEntity { Id = 2, MaterialsName = "Sườn kim loại" };
+            db.Materials.Add(metal);
+            db.ExpenseLabos.Add(new ExpenseLaboEntity { SupplierEntity = MinhTam, MaterialEntity = metal, Quantity = 1, Price = 500000, Amount = 500000, Expense_Date = new DateTime(2026, 12, 3) });
+            using (Form dialog = Host.Open("RP_09"))
+            {
+                ComboBox material = Host.Find<ComboBox>(dialog, "cboMaterialLaboSearch");
+                material.SelectedItem = material.Items.Cast<MaterialsEntity>().Single(m => m.Id == 2);
+                Host.Click(dialog, "bt_Search");
+                Assert.Equal(new[] { "Sườn kim loại" }, Host.Column(dialog, "tb_ExpenseLabo", "MaterialsName"));
+            }
+        }
+
+        [Fact]
         public void DateRangeAndSampleCodeSearches()
         {
             ClinicDatabase db = TwoLabos();

@@ -437,8 +437,10 @@ namespace ReportManager.Functions.Forms
                 dS_Patient.dt_PriceAmoun.Adddt_PriceAmounRow(TotalAll, DiscountAll);
                 // Gan gia tri cho report
                 patientReport.SetDataSource(dS_Patient);
-                // Do vao cho crystalreportview
+                // Do vao cho crystalreportview, giai phong bao cao cu
+                IDisposable oldReport = this.crv_patient.ReportSource as IDisposable;
                 this.crv_patient.ReportSource = patientReport;
+                if (oldReport != null) oldReport.Dispose();
             }
             catch (AppcationExceptions.CommonException ex)
             {

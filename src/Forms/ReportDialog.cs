@@ -73,11 +73,13 @@ namespace ReportManager.Functions.Forms
             return text;
         }
 
-        /// <summary>Gán dữ liệu cho báo cáo và hiển thị</summary>
+        /// <summary>Gán dữ liệu cho báo cáo và hiển thị, giải phóng báo cáo hiển thị trước đó</summary>
         protected void ShowReport(ReportDocument report, System.Data.DataSet data)
         {
             report.SetDataSource(data);
+            ReportDocument oldReport = this.rptViewer.ReportSource as ReportDocument;
             this.rptViewer.ReportSource = report;
+            if (oldReport != null) oldReport.Dispose();
         }
 
         private void Search()

@@ -442,7 +442,7 @@ namespace ReportManager.Functions.Forms
                 }
                 else
                 {
-                    if (entityLabo.Id == 0)
+                    if (entityLabo.Id == 0 && (entity == null || entity.Id == 0))
                     {
                         if (txtMaMau.Text != "")
                         {
@@ -650,7 +650,7 @@ namespace ReportManager.Functions.Forms
         {
             if (e.KeyCode == Keys.Enter)
             {
-                TimKiemTheoMaMau();
+                TimKiem(TimKiemTheoMaMau);
             }
         }
 
@@ -658,7 +658,7 @@ namespace ReportManager.Functions.Forms
         {
             if (e.KeyCode == Keys.Enter)
             {
-                TimKiemTheoMaBenhNhan();
+                TimKiem(TimKiemTheoMaBenhNhan);
             }
         }
 
@@ -666,7 +666,26 @@ namespace ReportManager.Functions.Forms
         {
             if (e.KeyCode == Keys.Enter)
             {
-                TimKiemTheoHoTenBenhNhan();
+                TimKiem(TimKiemTheoHoTenBenhNhan);
+            }
+        }
+
+        // Tìm kiếm khi nhấn Enter, báo lỗi như các tìm kiếm khác
+        private void TimKiem(Action timKiem)
+        {
+            try
+            {
+                timKiem();
+            }
+            catch (CommonException cex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.Translate(cex), "Thông báo",
+                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo",
+                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -707,6 +726,10 @@ namespace ReportManager.Functions.Forms
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                objRptExpenseLabo.Dispose();
             }
             base.Dispose(disposing);
         }

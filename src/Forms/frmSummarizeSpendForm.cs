@@ -155,6 +155,7 @@ namespace ReportManager.Functions.Forms
 
 
 
+                IDisposable oldReport = this.rptViewerSummarizeSpend.ReportSource as IDisposable;
                 rptSummarizeSpend rpt = new rptSummarizeSpend();
                 dsSummarizeSpend dsBaoCaoChiTieu = new dsSummarizeSpend();
 
@@ -233,6 +234,7 @@ namespace ReportManager.Functions.Forms
                                     Receiving = "Người chi";
                                     Doing = "Người lĩnh";
                                     type = "Chi lương nhân viên";
+                                    date = "";
                                     IList<PayrollEntity> employees = bServices.SelectAllPayrollOfEmployee(lRT[i].EmployeePerform);
                                     if (employees != null)
                                     {
@@ -334,6 +336,7 @@ namespace ReportManager.Functions.Forms
                                 Receiving = "Người chi";
                                 Doing = "Người lĩnh";
                                 type = "Chi lương nhân viên";
+                                date = "";
                                 IList<PayrollEntity> employees = bServices.SelectAllPayrollOfEmployee(lRT[i].EmployeePerform);
                                 if (employees != null)
                                 {
@@ -365,6 +368,7 @@ namespace ReportManager.Functions.Forms
                                 Title = "BÁO CÁO TỔNG HỢP CÁC KHOẢN CHI ";
                                 Receiving = "Người chi";
                                 Doing = "Người lĩnh";
+                                date = "";
                                 IList<OtherReceiving_SpendingEntity> ors = bServices.SelectAllOtherReceving_SpendingINbyReceiptExpenseId(lRO[i].Id);
                                 if (ors != null)
                                 {
@@ -426,6 +430,7 @@ namespace ReportManager.Functions.Forms
                                     Receiving = "Người thu";
                                     Doing = "Bệnh nhân";
                                     type = "Thu tiền khám bệnh";
+                                    date = "";
                                     try
                                     {
                                         date = lET[i].Description.ToString();
@@ -525,6 +530,7 @@ namespace ReportManager.Functions.Forms
                                 Receiving = "Người thu";
                                 Doing = "Người chi";
                                 type = "Thu tiền khám bệnh";
+                                date = "";
                                 try
                                 {
                                     date = lET[i].Description.ToString();
@@ -552,6 +558,7 @@ namespace ReportManager.Functions.Forms
                                 Title = "BÁO CÁO TỔNG HỢP CÁC KHOẢN THU";
                                 Receiving = "Người thu";
                                 Doing = "Người chi";
+                                date = "";
                                 IList<OtherReceiving_SpendingEntity> ors = bServices.SelectAllOtherReceving_SpendingOUTbyReceiptExpenseId(lEO[i].Id);
                                 if (ors != null)
                                 {
@@ -601,6 +608,7 @@ namespace ReportManager.Functions.Forms
                     }
 
                 }
+                if (oldReport != null) oldReport.Dispose();
             }
             catch (AppcationExceptions.CommonException ace)
             {

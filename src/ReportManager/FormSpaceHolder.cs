@@ -102,16 +102,19 @@ namespace ReportManager {
             if (btn == null) return;
             btn.setActive(true);
 
-            bntEventLog.Visible = false;
-            bangLuongNV.Visible = true;
-            bntChiVatLieu.Visible = true;
-            bntDsNhanVien.Visible = true;
-            bntThuChi.Visible = true;
-            bntBaoCaoLichHen.Visible = true;
-            dsBenhNhan.Visible = true;
-            TTcuaBN.Visible = true;
-            TTtheoNV.Visible = true;
-            CongNoBN.Visible = true;
+            bool nangCao = btn == fNangCao;
+            bntEventLog.Visible = nangCao;
+            bangLuongNV.Visible = !nangCao;
+            bntChiVatLieu.Visible = !nangCao;
+            bntDsNhanVien.Visible = !nangCao;
+            bntThuChi.Visible = !nangCao;
+            bntBaoCaoLichHen.Visible = !nangCao;
+            dsBenhNhan.Visible = !nangCao;
+            TTcuaBN.Visible = !nangCao;
+            TTtheoNV.Visible = !nangCao;
+            CongNoBN.Visible = !nangCao;
+            cmdNhapVatLieu.Visible = !nangCao;
+            cmdThuChiTrongThang.Visible = !nangCao;
         }
 
         void Module_OnUnActiveFunction(object sender, EventArgs e) {

@@ -20,6 +20,7 @@ namespace ReportManager.Functions.Forms.ActEmployeeListReport
 
         protected override void InitFilters()
         {
+            base.InitFilters();
             // Dòng trắng: tất cả nhân viên
             IList<EmployeeEntity> employees = ParamServices().SelectAllEmployee();
             employees.Insert(0, new EmployeeEntity());

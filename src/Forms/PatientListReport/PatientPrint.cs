@@ -471,7 +471,7 @@ namespace ReportManager.Functions.Forms.PatientListReport
                     String month1 = "";
                     String day1 = "";
                     if (pa_list[i].Day == "") month1 = ""; else month1 = "/";
-                    if (pa_list[i].Month == "") month1 = ""; else day1 = "/";
+                    if (pa_list[i].Month == "") day1 = ""; else day1 = "/";
                     patientdataset.Patient.
                         AddPatientRow(FunctionCommon.IntIdToString(pa_list[i].Id),
                                     pa_list[i].FullName,
@@ -494,7 +494,9 @@ namespace ReportManager.Functions.Forms.PatientListReport
             }
            
             patientcrystalReport.SetDataSource(patientdataset);
+            IDisposable oldReport = PatientViewer.ReportSource as IDisposable;
             PatientViewer.ReportSource = patientcrystalReport;
+            if (oldReport != null) oldReport.Dispose();
         }
 
         private void Loadcbb_HoThuThuat()
