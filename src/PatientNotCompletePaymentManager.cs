@@ -22,7 +22,7 @@ namespace ReportManager.Functions
 
         public override void start()
         {
-            Module.Show(typeof(PatientotCompletedPayment_Form));
+            Module.Show(typeof(PatientNotCompletedPayment_Form));
         }
     }
 }

@@ -11,9 +11,9 @@ namespace ReportManager.Functions.Forms
     /// <summary>
     /// Báo cáo tổng hợp công nợ của bệnh nhân: tiền thủ thuật, tiền đã thu và tiền còn nợ của bệnh nhân còn nợ
     /// </summary>
-    public partial class PatientotCompletedPayment_Form : ReportDialog
+    public partial class PatientNotCompletedPayment_Form : ReportDialog
     {
-        public PatientotCompletedPayment_Form()
+        public PatientNotCompletedPayment_Form()
         {
             InitializeComponent();
             this.FunctionID = "RP_03";

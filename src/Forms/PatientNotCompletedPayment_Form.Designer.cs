@@ -1,6 +1,6 @@
 namespace ReportManager.Functions.Forms
 {
-    partial class PatientotCompletedPayment_Form
+    partial class PatientNotCompletedPayment_Form
     {
         #region Windows Form Designer generated code
 
@@ -36,9 +36,9 @@ namespace ReportManager.Functions.Forms
             this.txt_patientName.Size = new System.Drawing.Size(180, 20);
             this.txt_patientName.TabIndex = 0;
             // 
-            // PatientotCompletedPayment_Form
+            // PatientNotCompletedPayment_Form
             // 
-            this.Name = "PatientotCompletedPayment_Form";
+            this.Name = "PatientNotCompletedPayment_Form";
             this.Text = "Báo cáo tổng hợp công nợ của bệnh nhân";
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
