@@ -40,7 +40,7 @@ namespace ReportManager.Tests
             {
                 Assert.Equal(4, Host.Column(dialog, "dt_Patient", "FullName").Length);
                 Host.Find<TextBox>(dialog, "txt_patientName").Text = "van an";
-                Host.Click(dialog, "bt_in");
+                Host.Click(dialog, "bt_Search");
                 Assert.Equal(new[] { "Trần Văn An", "Trần Văn An" }, Host.Column(dialog, "dt_Patient", "FullName"));
                 Assert.Equal(new[] { "3.500.000" }, Host.Column(dialog, "dt_PriceAmoun", "Total"));
                 Assert.Equal(new[] { "200.000" }, Host.Column(dialog, "dt_PriceAmoun", "Promotion"));
@@ -56,12 +56,12 @@ namespace ReportManager.Tests
                 ComboBox state = Host.Find<ComboBox>(dialog, "cboStatusExamineAct");
                 state.SelectedIndex = 1;
                 Assert.Equal("Đã thực hiện", state.Text);
-                Host.Click(dialog, "bt_in");
+                Host.Click(dialog, "bt_Search");
                 Assert.Equal(new[] { "Đã thực hiện", "Đã thực hiện" }, Host.Column(dialog, "dt_Patient", "Status"));
 
                 Host.Find<ExDateTimePicker>(dialog, "dt_StartDay").Value = new DateTime(2026, 12, 2);
                 Host.Find<ExDateTimePicker>(dialog, "dt_EndDay").Value = new DateTime(2026, 12, 10);
-                Host.Click(dialog, "bt_in");
+                Host.Click(dialog, "bt_Search");
                 Assert.Equal(new[] { "03-12-2026" }, Host.Column(dialog, "dt_Patient", "StartTime"));
                 Assert.Equal(new[] { "02-12-2026" }, Host.Column(dialog, "dt_Patient", "StartDay"));
 
@@ -69,7 +69,7 @@ namespace ReportManager.Tests
                 ComboBox family = Host.Find<ComboBox>(dialog, "cbb_Hothuthat");
                 family.SelectedIndex = 1;
                 Assert.Equal("Nha chu", family.Text);
-                Host.Click(dialog, "bt_in");
+                Host.Click(dialog, "bt_Search");
                 Assert.Equal(new[] { "Cạo vôi răng" }, Host.Column(dialog, "dt_Patient", "ActName"));
                 Assert.Equal(new[] { "Chưa hoàn thành" }, Host.Column(dialog, "dt_Patient", "Status"));
             }

@@ -42,7 +42,7 @@ namespace ReportManager.Functions.Forms
             this.label4 = new System.Windows.Forms.Label();
             this.txt_patientName = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.bt_in = new System.Windows.Forms.Button();
+            this.bt_Search = new System.Windows.Forms.Button();
             this.dt_EndDay = new ExControls.ExDateTimePicker();
             this.dt_StartDay = new ExControls.ExDateTimePicker();
             this.label2 = new System.Windows.Forms.Label();
@@ -67,7 +67,7 @@ namespace ReportManager.Functions.Forms
             this.groupBox1.Controls.Add(this.label4);
             this.groupBox1.Controls.Add(this.txt_patientName);
             this.groupBox1.Controls.Add(this.label3);
-            this.groupBox1.Controls.Add(this.bt_in);
+            this.groupBox1.Controls.Add(this.bt_Search);
             this.groupBox1.Controls.Add(this.dt_EndDay);
             this.groupBox1.Controls.Add(this.dt_StartDay);
             this.groupBox1.Controls.Add(this.label2);
@@ -198,18 +198,18 @@ namespace ReportManager.Functions.Forms
             this.label3.TabIndex = 10;
             this.label3.Text = "Họ tên bệnh nhân";
             // 
-            // bt_in
+            // bt_Search
             // 
-            this.bt_in.Image = global::ReportManager.Properties.Resources.Zoom_16x16;
-            this.bt_in.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.bt_in.Location = new System.Drawing.Point(767, 44);
-            this.bt_in.Name = "bt_in";
-            this.bt_in.Size = new System.Drawing.Size(75, 23);
-            this.bt_in.TabIndex = 6;
-            this.bt_in.Text = "Tìm kiếm";
-            this.bt_in.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.bt_in.UseVisualStyleBackColor = true;
-            this.bt_in.Click += new System.EventHandler(this.button1_Click);
+            this.bt_Search.Image = global::ReportManager.Properties.Resources.Zoom_16x16;
+            this.bt_Search.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.bt_Search.Location = new System.Drawing.Point(767, 44);
+            this.bt_Search.Name = "bt_Search";
+            this.bt_Search.Size = new System.Drawing.Size(75, 23);
+            this.bt_Search.TabIndex = 6;
+            this.bt_Search.Text = "Tìm kiếm";
+            this.bt_Search.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.bt_Search.UseVisualStyleBackColor = true;
+            this.bt_Search.Click += new System.EventHandler(this.bt_Search_Click);
             // 
             // dt_EndDay
             // 
@@ -316,7 +316,7 @@ namespace ReportManager.Functions.Forms
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button bt_in;
+        private System.Windows.Forms.Button bt_Search;
         private ExControls.ExDateTimePicker dt_EndDay;
         private ExControls.ExDateTimePicker dt_StartDay;
         private CrystalDecisions.Windows.Forms.CrystalReportViewer crv_patient;

@@ -612,7 +612,7 @@ namespace ReportManager.Functions.Forms
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void bt_Search_Click(object sender, EventArgs e)
         {
             PrintReport();
         }
