@@ -175,11 +175,11 @@ namespace ReportManager {
 
         #region "Hàm thực thi sự kiện"
 
-        private void commandLink1_Click(object sender, EventArgs e) {
+        private void bntDsNhanVien_Click(object sender, EventArgs e) {
             base.Module.activeWithFunction("RP_01");
         }
         
-        private void commandLink5_Click(object sender, EventArgs e) {
+        private void bntThuChi_Click(object sender, EventArgs e) {
             base.Module.activeWithFunction("RP_05");
         }
 
@@ -297,7 +297,7 @@ namespace ReportManager {
             this.bntDsNhanVien.Name = "bntDsNhanVien";
             this.bntDsNhanVien.Size = new System.Drawing.Size(171, 58);
             this.bntDsNhanVien.TabIndex = 9;
-            this.bntDsNhanVien.Click += new System.EventHandler(this.commandLink1_Click);
+            this.bntDsNhanVien.Click += new System.EventHandler(this.bntDsNhanVien_Click);
             // 
             // fCoBan
             // 
@@ -398,7 +398,7 @@ namespace ReportManager {
             this.bntThuChi.Name = "bntThuChi";
             this.bntThuChi.Size = new System.Drawing.Size(174, 58);
             this.bntThuChi.TabIndex = 13;
-            this.bntThuChi.Click += new System.EventHandler(this.commandLink5_Click);
+            this.bntThuChi.Click += new System.EventHandler(this.bntThuChi_Click);
             // 
             // bntChiVatLieu
             // 
