@@ -29,7 +29,7 @@ namespace ReportManager.Functions.Forms
         EnvironmentVars envirment = EnvironmentVars.getEnvironmentVars();
         bool isTrial = EnvironmentVars.getIsTrial();
         IList<AdditionalMaterialEntity> listExpense = new List<AdditionalMaterialEntity>();
-        rptNhapVatLieu objRptExpenseLabo = new rptNhapVatLieu();
+        rptNhapVatLieu objRptNhapVatLieu = new rptNhapVatLieu();
         dsExpenseLabo ds = new dsExpenseLabo();
         #endregion
 
@@ -40,15 +40,15 @@ namespace ReportManager.Functions.Forms
 
             if (this.isTrial || this.IsReadOnly)
             {
-                this.rptViewerExpenseLabo.ShowExportButton = false;
-                this.rptViewerExpenseLabo.ShowPrintButton = false;
+                this.rptViewerNhapVatLieu.ShowExportButton = false;
+                this.rptViewerNhapVatLieu.ShowPrintButton = false;
             }
             else
             {
-                this.rptViewerExpenseLabo.ShowExportButton = true;
-                this.rptViewerExpenseLabo.ShowPrintButton = true;
+                this.rptViewerNhapVatLieu.ShowExportButton = true;
+                this.rptViewerNhapVatLieu.ShowPrintButton = true;
             }
-            SearchingExpenseLabo();
+            SearchingNhapVatLieu();
         }
         
         private void bt_Close_Click(object sender, EventArgs e)
@@ -61,7 +61,7 @@ namespace ReportManager.Functions.Forms
 
         private void bt_Search_Click(object sender, EventArgs e)
         {
-            this.SearchingExpenseLabo();
+            this.SearchingNhapVatLieu();
         }
 
         private IParamServices ParamServices()
@@ -78,8 +78,8 @@ namespace ReportManager.Functions.Forms
             return businessS;
         }
 
-        #region Search Expense Labo
-        private void SearchingExpenseLabo()
+        #region Search Nhap Vat Lieu
+        private void SearchingNhapVatLieu()
         {
             try
             {
@@ -119,7 +119,7 @@ namespace ReportManager.Functions.Forms
                 System.Windows.Forms.MessageBox.Show("Bạn không có quyền In báo cáo !", "Thông báo.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            this.rptViewerExpenseLabo.PrintReport();
+            this.rptViewerNhapVatLieu.PrintReport();
         }
         #region ViewReport
         private void ViewReport(IList<AdditionalMaterialEntity> listExpense)
@@ -227,8 +227,8 @@ namespace ReportManager.Functions.Forms
                                "",
                                "");
 
-                this.objRptExpenseLabo.SetDataSource(this.ds);
-                this.rptViewerExpenseLabo.ReportSource = this.objRptExpenseLabo;
+                this.objRptNhapVatLieu.SetDataSource(this.ds);
+                this.rptViewerNhapVatLieu.ReportSource = this.objRptNhapVatLieu;
             }
             catch (CommonException ex)
             {

@@ -16,7 +16,7 @@ namespace ReportManager.Functions.Forms
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmNhapVatLieuReport));
-            this.rptViewerExpenseLabo = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+            this.rptViewerNhapVatLieu = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.gbCheckDate = new System.Windows.Forms.GroupBox();
             this.dtToDate = new ExControls.ExDateTimePicker();
@@ -30,21 +30,21 @@ namespace ReportManager.Functions.Forms
             this.gbCheckDate.SuspendLayout();
             this.SuspendLayout();
             // 
-            // rptViewerExpenseLabo
+            // rptViewerNhapVatLieu
             // 
-            this.rptViewerExpenseLabo.ActiveViewIndex = -1;
-            this.rptViewerExpenseLabo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.rptViewerNhapVatLieu.ActiveViewIndex = -1;
+            this.rptViewerNhapVatLieu.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.rptViewerExpenseLabo.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.rptViewerExpenseLabo.Cursor = System.Windows.Forms.Cursors.Default;
-            this.rptViewerExpenseLabo.Location = new System.Drawing.Point(0, 58);
-            this.rptViewerExpenseLabo.Name = "rptViewerExpenseLabo";
-            this.rptViewerExpenseLabo.SelectionFormula = "";
-            this.rptViewerExpenseLabo.ShowPrintButton = false;
-            this.rptViewerExpenseLabo.Size = new System.Drawing.Size(1028, 547);
-            this.rptViewerExpenseLabo.TabIndex = 2;
-            this.rptViewerExpenseLabo.ViewTimeSelectionFormula = "";
+            this.rptViewerNhapVatLieu.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.rptViewerNhapVatLieu.Cursor = System.Windows.Forms.Cursors.Default;
+            this.rptViewerNhapVatLieu.Location = new System.Drawing.Point(0, 58);
+            this.rptViewerNhapVatLieu.Name = "rptViewerNhapVatLieu";
+            this.rptViewerNhapVatLieu.SelectionFormula = "";
+            this.rptViewerNhapVatLieu.ShowPrintButton = false;
+            this.rptViewerNhapVatLieu.Size = new System.Drawing.Size(1028, 547);
+            this.rptViewerNhapVatLieu.TabIndex = 2;
+            this.rptViewerNhapVatLieu.ViewTimeSelectionFormula = "";
             // 
             // groupBox1
             // 
@@ -148,7 +148,7 @@ namespace ReportManager.Functions.Forms
             this.ClientSize = new System.Drawing.Size(1028, 604);
             this.Controls.Add(this.bt_Print);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.rptViewerExpenseLabo);
+            this.Controls.Add(this.rptViewerNhapVatLieu);
             this.Controls.Add(this.bt_Close);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmNhapVatLieuReport";
@@ -163,7 +163,7 @@ namespace ReportManager.Functions.Forms
 
         }
 
-        private CrystalDecisions.Windows.Forms.CrystalReportViewer rptViewerExpenseLabo;
+        private CrystalDecisions.Windows.Forms.CrystalReportViewer rptViewerNhapVatLieu;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.GroupBox gbCheckDate;
         private ExControls.ExDateTimePicker dtToDate;
