@@ -14,10 +14,7 @@ namespace ReportManager.DataSet
             }
         }
     }
-}
 
-namespace ReportManager.DataSet
-{
     /// <summary>The header of a report: the clinic, the day the report was made and the dates it covers.</summary>
     public class ReportHeaderDataTable : ReportTable
     {
@@ -26,7 +23,7 @@ namespace ReportManager.DataSet
         {
         }
 
-        public System.Data.DataRow AddtbHeaderRow(byte[] Logo, string ClinicName, string Address, string PhoneNumber, string Fax, string Email, string WebSite, string Day, string Month, string Year, string FromDate, string ToDate)
+        public DataRow AddtbHeaderRow(byte[] Logo, string ClinicName, string Address, string PhoneNumber, string Fax, string Email, string WebSite, string Day, string Month, string Year, string FromDate, string ToDate)
         {
             return this.Rows.Add(Logo, ClinicName, Address, PhoneNumber, Fax, Email, WebSite, Day, Month, Year, FromDate, ToDate);
         }

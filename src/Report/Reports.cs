@@ -21,10 +21,7 @@ namespace ReportManager.Report
     public class rptSummarizeSpend : ReportDocument
     {
     }
-}
 
-namespace ReportManager.Report
-{
     /// <summary>Báo cáo tổng hợp công nợ của bệnh nhân (dsPatientDebt)</summary>
     public class rptPatientDebt : ReportDocument
     {
