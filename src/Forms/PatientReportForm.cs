@@ -232,7 +232,7 @@ namespace ReportManager.Functions.Forms
                 Month = DateTime.Now.Month.ToString();
                 if (Month.Trim().Length == 1)
                 {
-                    if (Convert.ToInt32(DateTime.Now.Year.ToString()) > 2)
+                    if (DateTime.Now.Year > 2)
                     {
                         Month = "0" + Month;
                     }
@@ -349,8 +349,7 @@ namespace ReportManager.Functions.Forms
                         ls = Get_ALl_ListExamine_Act();
                     }
                 }
-                IList<Examination_ActEntity> realActList = new List<Examination_ActEntity>();
-                realActList = ls;
+                IList<Examination_ActEntity> realActList = ls;
                 RelativeParamActeEntity hothuthat = cbb_Hothuthat.SelectedValue as RelativeParamActeEntity;
                 if (hothuthat != null)
                 {
@@ -470,7 +469,7 @@ namespace ReportManager.Functions.Forms
                 Month = DateTime.Now.Month.ToString();
                 if (Month.Trim().Length == 1)
                 {
-                    if (Convert.ToInt32(DateTime.Now.Year.ToString()) > 2)
+                    if (DateTime.Now.Year > 2)
                     {
                         Month = "0" + Month;
                     }
@@ -593,7 +592,7 @@ namespace ReportManager.Functions.Forms
                     return false;
             }
 
-            int patientAge = new int();
+            int patientAge = 0;
             if (patientEntity.Year != "")
             {
                 patientAge = DateTime.Now.Year - Convert.ToInt32(patientEntity.Year);

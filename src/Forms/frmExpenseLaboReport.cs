@@ -549,7 +549,7 @@ namespace ReportManager.Functions.Forms
                 month = DateTime.Now.Month.ToString();
                 if (month.Trim().Length == 1)
                 {
-                    if (Convert.ToInt32(DateTime.Now.Year.ToString()) <= 2550)
+                    if (DateTime.Now.Year <= 2550)
                     {
                         //Nam Duong - Lich
                     }
@@ -574,7 +574,7 @@ namespace ReportManager.Functions.Forms
                         envirment.ClinicInfo.Address.ToString(), envirment.ClinicInfo.PhoneNumber.ToString(),
                         envirment.ClinicInfo.Fax.ToString(), envirment.ClinicInfo.Email.ToString(),
                         envirment.ClinicInfo.WebSite.ToString(), envirment.ClinicInfo.ClinicName.ToString(),
-                        day.ToString(), month.ToString(), year.ToString(),
+                        day, month, year,
                         fromDateString,
                         toDateString);
                 }
@@ -584,11 +584,11 @@ namespace ReportManager.Functions.Forms
                         envirment.ClinicInfo.Address.ToString(), envirment.ClinicInfo.PhoneNumber.ToString(),
                         envirment.ClinicInfo.Fax.ToString(), envirment.ClinicInfo.Email.ToString(),
                         envirment.ClinicInfo.WebSite.ToString(), envirment.ClinicInfo.ClinicName.ToString(),
-                        day.ToString(), month.ToString(), year.ToString(),
+                        day, month, year,
                         "", "");
                 }
 
-                decimal amountTotal = new decimal(0);
+                decimal amountTotal = 0;
                 if (listExpense != null)
                 {
                     for (int i = 0; i < listExpense.Count; i++)
@@ -691,8 +691,7 @@ namespace ReportManager.Functions.Forms
 
         private void TimKiemTheoMaMau()
         {
-            IList<ExpenseLaboEntity> ie_Expense = new List<ExpenseLaboEntity>();
-            ie_Expense = ParamServices().SelectAllExpenseLabo_ByExpenseCode(txtMaMau.Text);
+            IList<ExpenseLaboEntity> ie_Expense = ParamServices().SelectAllExpenseLabo_ByExpenseCode(txtMaMau.Text);
             if (ie_Expense != null)
             {
                 ViewReport(ie_Expense);
@@ -703,8 +702,7 @@ namespace ReportManager.Functions.Forms
         {
             if (txtMaBenhNhan.Text == "")
                 return;
-            IList<ExpenseLaboEntity> ie_Expense = new List<ExpenseLaboEntity>();
-            ie_Expense = ParamServices().SelectAllExpenseLabo_ByPatientID(Convert.ToInt32(txtMaBenhNhan.Text));
+            IList<ExpenseLaboEntity> ie_Expense = ParamServices().SelectAllExpenseLabo_ByPatientID(Convert.ToInt32(txtMaBenhNhan.Text));
             if (ie_Expense != null)
             {
                 ViewReport(ie_Expense);
@@ -713,8 +711,7 @@ namespace ReportManager.Functions.Forms
 
         private void TimKiemTheoHoTenBenhNhan()
         {
-            IList<ExpenseLaboEntity> ie_Expense = new List<ExpenseLaboEntity>();
-            ie_Expense = ParamServices().SelectAllExpenseLabo_ByPatientName(txtHoTenBenhNhan.Text);
+            IList<ExpenseLaboEntity> ie_Expense = ParamServices().SelectAllExpenseLabo_ByPatientName(txtHoTenBenhNhan.Text);
             if (ie_Expense != null)
             {
                 ViewReport(ie_Expense);

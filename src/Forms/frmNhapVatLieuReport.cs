@@ -148,7 +148,7 @@ namespace ReportManager.Functions.Forms
                 month = DateTime.Now.Month.ToString();
                 if (month.Trim().Length == 1)
                 {
-                   if (Convert.ToInt32(DateTime.Now.Year.ToString()) > 2)
+                   if (DateTime.Now.Year > 2)
                     {
                         month = "0" + month;
                     }
@@ -168,7 +168,7 @@ namespace ReportManager.Functions.Forms
                     this.ds.tbHeader.AddtbHeaderRow(mStreamImage.GetBuffer(),
                     envirment.ClinicInfo.Address.ToString(), envirment.ClinicInfo.PhoneNumber.ToString(), envirment.ClinicInfo.Fax.ToString(),
                     envirment.ClinicInfo.Email.ToString(), envirment.ClinicInfo.WebSite.ToString(), envirment.ClinicInfo.ClinicName.ToString(),
-                    day.ToString(), month.ToString(), year.ToString(),
+                    day, month, year,
                     FromDate, Todate);
                 }
                 else
@@ -176,7 +176,7 @@ namespace ReportManager.Functions.Forms
                     this.ds.tbHeader.AddtbHeaderRow(mStreamImage.GetBuffer(),
                     envirment.ClinicInfo.Address.ToString(), envirment.ClinicInfo.PhoneNumber.ToString(), envirment.ClinicInfo.Fax.ToString(),
                     envirment.ClinicInfo.Email.ToString(), envirment.ClinicInfo.WebSite.ToString(), envirment.ClinicInfo.ClinicName.ToString(),
-                    day.ToString(), month.ToString(), year.ToString(),
+                    day, month, year,
                     "", "");
                 }
                 decimal luutongtien = 0;

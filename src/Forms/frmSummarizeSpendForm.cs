@@ -79,7 +79,7 @@ namespace ReportManager.Functions.Forms
                 this.cboLoaiThuChi.Items.Clear();
                 this.cboLoaiThuChi.Items.Add(TypeReciveExpenseEntity.getTypeReciveExpenseEntity(0));
                 this.cboLoaiThuChi.Items.Add(TypeReciveExpenseEntity.getTypeReciveExpenseEntity(1));
-                this.cboLoaiThuChi.SelectedIndex = 0; ;
+                this.cboLoaiThuChi.SelectedIndex = 0;
             }
             catch
             {
@@ -170,7 +170,7 @@ namespace ReportManager.Functions.Forms
                     envirment.ClinicInfo.PhoneNumber.ToString(), envirment.ClinicInfo.Fax.ToString(),
                     envirment.ClinicInfo.Email.ToString(), envirment.ClinicInfo.WebSite.ToString(),
                     envirment.ClinicInfo.ClinicName.ToString(),
-                    stD.ToString(), stM.ToString(), stY.ToString());
+                    stD, stM, stY);
 
                 IList<Receipt_ExpenseEntity> lRT = new List<Receipt_ExpenseEntity>();
                 IList<Receipt_ExpenseEntity> lRO = new List<Receipt_ExpenseEntity>();
@@ -653,7 +653,7 @@ namespace ReportManager.Functions.Forms
                 this.cboPhanLoaiThuChi.Items.Add("");
                 this.cboPhanLoaiThuChi.Items.Add(TypeReciveExpenseEntity.getTypeReciveEntity(1));
                 this.cboPhanLoaiThuChi.Items.Add(TypeReciveExpenseEntity.getTypeReciveEntity(0));
-                this.cboPhanLoaiThuChi.SelectedIndex = 0; ;
+                this.cboPhanLoaiThuChi.SelectedIndex = 0;
             }
             else
             {
@@ -661,7 +661,7 @@ namespace ReportManager.Functions.Forms
                 this.cboPhanLoaiThuChi.Items.Add("");
                 this.cboPhanLoaiThuChi.Items.Add(TypeReciveExpenseEntity.getTypeExpenseEntity(1));
                 this.cboPhanLoaiThuChi.Items.Add(TypeReciveExpenseEntity.getTypeExpenseEntity(0));
-                this.cboPhanLoaiThuChi.SelectedIndex = 0; ;
+                this.cboPhanLoaiThuChi.SelectedIndex = 0;
             }
         }
         #endregion Event method

@@ -525,7 +525,7 @@ namespace ReportManager.Functions.Forms.PatientListReport
                 temp1.Name = "";
                 list.Insert(0, temp1);
                 this.cbb_Hothuthat.DisplayMember = "Name";
-                this.cbb_Hothuthat.ValueMember = "Entity"; ;
+                this.cbb_Hothuthat.ValueMember = "Entity";
                 this.cbb_Hothuthat.DataSource = list;
 
 
